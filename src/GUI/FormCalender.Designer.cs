@@ -1,0 +1,386 @@
+using System.Drawing;
+
+namespace NumberPlaceBrainTraining.GUI
+{
+    partial class FormCalender
+    {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージド リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディターで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormCalender));
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.Label土 = new System.Windows.Forms.Label();
+            this.Label金 = new System.Windows.Forms.Label();
+            this.Label木 = new System.Windows.Forms.Label();
+            this.Label水 = new System.Windows.Forms.Label();
+            this.Label火 = new System.Windows.Forms.Label();
+            this.Label月 = new System.Windows.Forms.Label();
+            this.Label日 = new System.Windows.Forms.Label();
+            this.NumericUpDownYear = new System.Windows.Forms.NumericUpDown();
+            this.NumericUpDownMonth = new System.Windows.Forms.NumericUpDown();
+            this.PictureBoxClose = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.PictureBox表彰状_初級 = new System.Windows.Forms.PictureBox();
+            this.PictureBox表彰状_中級 = new System.Windows.Forms.PictureBox();
+            this.PictureBox表彰状_上級 = new System.Windows.Forms.PictureBox();
+            this.tableLayoutPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownYear)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownMonth)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBoxClose)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox表彰状_初級)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox表彰状_中級)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox表彰状_上級)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.BackColor = System.Drawing.Color.White;
+            this.tableLayoutPanel1.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
+            this.tableLayoutPanel1.ColumnCount = 7;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.28572F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.28572F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.28572F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.28572F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.28572F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 14.28572F));
+            this.tableLayoutPanel1.Controls.Add(this.Label土, 6, 0);
+            this.tableLayoutPanel1.Controls.Add(this.Label金, 5, 0);
+            this.tableLayoutPanel1.Controls.Add(this.Label木, 4, 0);
+            this.tableLayoutPanel1.Controls.Add(this.Label水, 3, 0);
+            this.tableLayoutPanel1.Controls.Add(this.Label火, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.Label月, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.Label日, 0, 0);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(18, 63);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 7;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 3.03161F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.1663F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.1663F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.1663F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.1663F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.1663F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.1369F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(948, 575);
+            this.tableLayoutPanel1.TabIndex = 2;
+            // 
+            // Label土
+            // 
+            this.Label土.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label土.Font = new System.Drawing.Font("HGS教科書体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Label土.ForeColor = System.Drawing.Color.MediumBlue;
+            this.Label土.Location = new System.Drawing.Point(814, 1);
+            this.Label土.Name = "Label土";
+            this.Label土.Size = new System.Drawing.Size(130, 17);
+            this.Label土.TabIndex = 6;
+            this.Label土.Text = "土";
+            this.Label土.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Label金
+            // 
+            this.Label金.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label金.Font = new System.Drawing.Font("HGS教科書体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Label金.Location = new System.Drawing.Point(679, 1);
+            this.Label金.Name = "Label金";
+            this.Label金.Size = new System.Drawing.Size(128, 17);
+            this.Label金.TabIndex = 5;
+            this.Label金.Text = "金";
+            this.Label金.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Label木
+            // 
+            this.Label木.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label木.Font = new System.Drawing.Font("HGS教科書体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Label木.Location = new System.Drawing.Point(544, 1);
+            this.Label木.Name = "Label木";
+            this.Label木.Size = new System.Drawing.Size(128, 17);
+            this.Label木.TabIndex = 4;
+            this.Label木.Text = "木";
+            this.Label木.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Label水
+            // 
+            this.Label水.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label水.Font = new System.Drawing.Font("HGS教科書体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Label水.Location = new System.Drawing.Point(409, 1);
+            this.Label水.Name = "Label水";
+            this.Label水.Size = new System.Drawing.Size(128, 17);
+            this.Label水.TabIndex = 3;
+            this.Label水.Text = "水";
+            this.Label水.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Label火
+            // 
+            this.Label火.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label火.Font = new System.Drawing.Font("HGS教科書体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Label火.Location = new System.Drawing.Point(274, 1);
+            this.Label火.Name = "Label火";
+            this.Label火.Size = new System.Drawing.Size(128, 17);
+            this.Label火.TabIndex = 2;
+            this.Label火.Text = "火";
+            this.Label火.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Label月
+            // 
+            this.Label月.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label月.Font = new System.Drawing.Font("HGS教科書体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Label月.Location = new System.Drawing.Point(139, 1);
+            this.Label月.Name = "Label月";
+            this.Label月.Size = new System.Drawing.Size(128, 17);
+            this.Label月.TabIndex = 1;
+            this.Label月.Text = "月";
+            this.Label月.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // Label日
+            // 
+            this.Label日.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Label日.Font = new System.Drawing.Font("HGS教科書体", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.Label日.ForeColor = System.Drawing.Color.Red;
+            this.Label日.Location = new System.Drawing.Point(4, 1);
+            this.Label日.Name = "Label日";
+            this.Label日.Size = new System.Drawing.Size(128, 17);
+            this.Label日.TabIndex = 0;
+            this.Label日.Text = "日";
+            this.Label日.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // NumericUpDownYear
+            // 
+            this.NumericUpDownYear.BackColor = System.Drawing.Color.White;
+            this.NumericUpDownYear.Font = new System.Drawing.Font("HGS教科書体", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.NumericUpDownYear.Location = new System.Drawing.Point(296, 19);
+            this.NumericUpDownYear.Maximum = new decimal(new int[] {
+            2100,
+            0,
+            0,
+            0});
+            this.NumericUpDownYear.Minimum = new decimal(new int[] {
+            2021,
+            0,
+            0,
+            0});
+            this.NumericUpDownYear.Name = "NumericUpDownYear";
+            this.NumericUpDownYear.Size = new System.Drawing.Size(94, 36);
+            this.NumericUpDownYear.TabIndex = 0;
+            this.NumericUpDownYear.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.NumericUpDownYear.Value = new decimal(new int[] {
+            2021,
+            0,
+            0,
+            0});
+            this.NumericUpDownYear.ValueChanged += new System.EventHandler(this.NumericUpDownYear_ValueChanged);
+            // 
+            // NumericUpDownMonth
+            // 
+            this.NumericUpDownMonth.BackColor = System.Drawing.Color.White;
+            this.NumericUpDownMonth.Font = new System.Drawing.Font("HGS教科書体", 21.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.NumericUpDownMonth.Location = new System.Drawing.Point(435, 19);
+            this.NumericUpDownMonth.Maximum = new decimal(new int[] {
+            13,
+            0,
+            0,
+            0});
+            this.NumericUpDownMonth.Name = "NumericUpDownMonth";
+            this.NumericUpDownMonth.Size = new System.Drawing.Size(67, 36);
+            this.NumericUpDownMonth.TabIndex = 1;
+            this.NumericUpDownMonth.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.NumericUpDownMonth.Value = new decimal(new int[] {
+            12,
+            0,
+            0,
+            0});
+            this.NumericUpDownMonth.ValueChanged += new System.EventHandler(this.NumericUpDownMonth_ValueChanged);
+            // 
+            // PictureBoxClose
+            // 
+            this.PictureBoxClose.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.PictureBoxClose.BackColor = System.Drawing.Color.Transparent;
+            this.PictureBoxClose.Image = ((System.Drawing.Image)(resources.GetObject("PictureBoxClose.Image")));
+            this.PictureBoxClose.Location = new System.Drawing.Point(848, 15);
+            this.PictureBoxClose.Name = "PictureBoxClose";
+            this.PictureBoxClose.Size = new System.Drawing.Size(118, 42);
+            this.PictureBoxClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.PictureBoxClose.TabIndex = 34;
+            this.PictureBoxClose.TabStop = false;
+            this.PictureBoxClose.Click += new System.EventHandler(this.PictureBoxClose_Click);
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox2.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
+            this.pictureBox2.Location = new System.Drawing.Point(394, 22);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(37, 31);
+            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox2.TabIndex = 37;
+            this.pictureBox2.TabStop = false;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox3.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBox3.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox3.Image")));
+            this.pictureBox3.Location = new System.Drawing.Point(504, 20);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(72, 33);
+            this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox3.TabIndex = 38;
+            this.pictureBox3.TabStop = false;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label1.Location = new System.Drawing.Point(15, 644);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(608, 18);
+            this.label1.TabIndex = 3;
+            this.label1.Text = "１問正解すると「銅メダル」、２問正解すると「銀メダル」、３問以上正解すると「金メダル」がもらえます♪";
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox4.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBox4.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox4.Image")));
+            this.pictureBox4.Location = new System.Drawing.Point(18, 19);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(272, 36);
+            this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox4.TabIndex = 41;
+            this.pictureBox4.TabStop = false;
+            // 
+            // PictureBox表彰状_初級
+            // 
+            this.PictureBox表彰状_初級.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.PictureBox表彰状_初級.BackColor = System.Drawing.Color.Transparent;
+            this.PictureBox表彰状_初級.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox表彰状_初級.Image")));
+            this.PictureBox表彰状_初級.Location = new System.Drawing.Point(580, 25);
+            this.PictureBox表彰状_初級.Name = "PictureBox表彰状_初級";
+            this.PictureBox表彰状_初級.Size = new System.Drawing.Size(87, 26);
+            this.PictureBox表彰状_初級.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.PictureBox表彰状_初級.TabIndex = 42;
+            this.PictureBox表彰状_初級.TabStop = false;
+            this.PictureBox表彰状_初級.Click += new System.EventHandler(this.PictureBox表彰状_初級_Click);
+            // 
+            // PictureBox表彰状_中級
+            // 
+            this.PictureBox表彰状_中級.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.PictureBox表彰状_中級.BackColor = System.Drawing.Color.Transparent;
+            this.PictureBox表彰状_中級.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox表彰状_中級.Image")));
+            this.PictureBox表彰状_中級.Location = new System.Drawing.Point(669, 25);
+            this.PictureBox表彰状_中級.Name = "PictureBox表彰状_中級";
+            this.PictureBox表彰状_中級.Size = new System.Drawing.Size(87, 26);
+            this.PictureBox表彰状_中級.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.PictureBox表彰状_中級.TabIndex = 43;
+            this.PictureBox表彰状_中級.TabStop = false;
+            this.PictureBox表彰状_中級.Click += new System.EventHandler(this.PictureBox表彰状_中級_Click);
+            // 
+            // PictureBox表彰状_上級
+            // 
+            this.PictureBox表彰状_上級.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.PictureBox表彰状_上級.BackColor = System.Drawing.Color.Transparent;
+            this.PictureBox表彰状_上級.Image = ((System.Drawing.Image)(resources.GetObject("PictureBox表彰状_上級.Image")));
+            this.PictureBox表彰状_上級.Location = new System.Drawing.Point(758, 25);
+            this.PictureBox表彰状_上級.Name = "PictureBox表彰状_上級";
+            this.PictureBox表彰状_上級.Size = new System.Drawing.Size(87, 26);
+            this.PictureBox表彰状_上級.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.PictureBox表彰状_上級.TabIndex = 44;
+            this.PictureBox表彰状_上級.TabStop = false;
+            this.PictureBox表彰状_上級.Click += new System.EventHandler(this.PictureBox表彰状_上級_Click);
+            // 
+            // FormCalender
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.ClientSize = new System.Drawing.Size(984, 661);
+            this.Controls.Add(this.PictureBox表彰状_上級);
+            this.Controls.Add(this.PictureBox表彰状_中級);
+            this.Controls.Add(this.PictureBox表彰状_初級);
+            this.Controls.Add(this.pictureBox4);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.pictureBox3);
+            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.PictureBoxClose);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Controls.Add(this.NumericUpDownYear);
+            this.Controls.Add(this.NumericUpDownMonth);
+            this.DoubleBuffered = true;
+            this.Name = "FormCalender";
+            this.Text = "トレーニングの記録";
+            this.Load += new System.EventHandler(this.FormCalender_Load);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownYear)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NumericUpDownMonth)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBoxClose)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox表彰状_初級)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox表彰状_中級)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PictureBox表彰状_上級)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.NumericUpDown NumericUpDownYear;
+        private System.Windows.Forms.NumericUpDown NumericUpDownMonth;
+        private System.Windows.Forms.Label Label土;
+        private System.Windows.Forms.Label Label金;
+        private System.Windows.Forms.Label Label木;
+        private System.Windows.Forms.Label Label水;
+        private System.Windows.Forms.Label Label火;
+        private System.Windows.Forms.Label Label月;
+        private System.Windows.Forms.PictureBox PictureBoxClose;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.Label Label日;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox PictureBox表彰状_初級;
+        private System.Windows.Forms.PictureBox PictureBox表彰状_中級;
+        private System.Windows.Forms.PictureBox PictureBox表彰状_上級;
+    }
+}
