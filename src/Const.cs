@@ -15,22 +15,22 @@ namespace NumberPlaceBrainTraining
 		/// <summary>
 		/// アプリケーション設定ファイルパス
 		/// </summary>
-		public static readonly string APPLICATION_SETTING_FILE_PATH = SETTING_PATH_ROOT + @"\ApplicationSetting.xml";
+		public static readonly string APPLICATION_SETTING_FILE_PATH = SETTING_PATH_ROOT + @"/ApplicationSetting.xml";
 
 		/// <summary>
 		/// ＸＭＬデータ保存先
 		/// </summary>
-		public static readonly string CONTENTS_ROOT = @"Contents\";
+		public static readonly string CONTENTS_ROOT = @"Contents/";
 		/// <summary>
 		/// These relative paths resolve against the current directory, which Main sets to the
 		/// executable's folder before anything is loaded.
 		/// </summary>
 		public static readonly string QUESTION_LIST_FILE_PATH = CONTENTS_ROOT + @"QuestionList.xml";
-		public static readonly string BGM_ROOT = CONTENTS_ROOT + @"Bgm\";
-		public static readonly string IMAGE_ROOT = CONTENTS_ROOT + @"Image\";
-		public static readonly string MAIN_ROOT = IMAGE_ROOT + @"Main\";
-		public static readonly string NUMBER_INPUT_ROOT = IMAGE_ROOT + @"NumberInput\";
-		public static readonly string ENDING_ROOT = IMAGE_ROOT + @"Ending\";
+		public static readonly string BGM_ROOT = CONTENTS_ROOT + @"Bgm/";
+		public static readonly string IMAGE_ROOT = CONTENTS_ROOT + @"Image/";
+		public static readonly string MAIN_ROOT = IMAGE_ROOT + @"Main/";
+		public static readonly string NUMBER_INPUT_ROOT = IMAGE_ROOT + @"NumberInput/";
+		public static readonly string ENDING_ROOT = IMAGE_ROOT + @"Ending/";
 		
 		/// <summary>
 		/// TimeSpan文字列フォーマット

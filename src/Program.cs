@@ -19,6 +19,11 @@ namespace NumberPlaceBrainTraining
 	public static class Program
 	{
 		/// <summary>
+		/// 多重起動防止用のロックファイル（終了まで開いたままにする）
+		/// </summary>
+		private static FileStream instanceLock;
+
+		/// <summary>
 		/// メインプログラム
 		/// </summary>
 		[STAThread]
@@ -30,7 +35,12 @@ namespace NumberPlaceBrainTraining
 				Environment.CurrentDirectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
 				//多重起動
-				if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
+				// Mono names other managed processes after the runtime (mono-sgen), so a lock on a
+				// file in the settings folder also marks a running instance.
+				instanceLock = new FileStream(Const.SETTING_PATH_ROOT + "/NumberPlaceBrainTraining.lock", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+				bool locked = true;
+				try { instanceLock.Lock(0, 1); } catch (IOException) { locked = false; }
+				if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1 || !locked)
 				{
 					"すでに起動しています。".MsgBoxInfo();
 					// Any process with the same name counts, including one started from another

@@ -102,7 +102,7 @@ namespace NumberPlaceBrainTraining
 		/// <typeparam name="T"></typeparam>
 		/// <param name="filePath"></param>
 		/// <param name="xml"></param>
-		public static void WriteXML<T>(string filePath, object xml)
+		public static void WriteXML<T>(string filePath, T xml)
 		{
 			XmlSerializer serializer = new XmlSerializer(typeof(T));
 			// FileMode.Create truncates an existing file, so an exception inside Serialize leaves

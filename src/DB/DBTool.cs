@@ -23,7 +23,7 @@ namespace NumberPlaceBrainTraining.DB
 
         public static string GetDBPath()
         {
-            return Const.SETTING_PATH_ROOT + "\\TrainingData.db";
+            return Const.SETTING_PATH_ROOT + "/TrainingData.db";
         }
 
         public static string CreateConnectionString()

@@ -23,9 +23,9 @@ namespace NumberPlaceBrainTraining.GUI
         /// <summary>成績画像リスト</summary>
         private List<Image> kekkaImageList = new List<Image>()
         {
-            Image.FromFile(@"Contents\Image\Calender\medal_bronze.png"),
-            Image.FromFile(@"Contents\Image\Calender\medal_silver.png"),
-            Image.FromFile(@"Contents\Image\Calender\medal_gold.png")
+            Image.FromFile(@"Contents/Image/Calender/medal_bronze.png"),
+            Image.FromFile(@"Contents/Image/Calender/medal_silver.png"),
+            Image.FromFile(@"Contents/Image/Calender/medal_gold.png")
         };
         /// <summary>日付画像リスト</summary>
         private List<Image> dateImageList = new List<Image>();
@@ -57,8 +57,8 @@ namespace NumberPlaceBrainTraining.GUI
             {
                 // Files are numbered 1 to 31 and loaded in order, so the list index is the day
                 // minus one: day 1 uses index 0 and day 31 uses index 30.
-                dateImageList.Add(Image.FromFile($@"Contents\Image\Calender\icon_date_{i}.png"));
-                holidayImageList.Add(Image.FromFile($@"Contents\Image\Calender\icon_holiday_{i}.png"));
+                dateImageList.Add(Image.FromFile($@"Contents/Image/Calender/icon_date_{i}.png"));
+                holidayImageList.Add(Image.FromFile($@"Contents/Image/Calender/icon_holiday_{i}.png"));
             }
 
             //　年/月欄の桁数制限

@@ -210,14 +210,14 @@ namespace NumberPlaceBrainTraining.GUI
             string filename;
             if (click)
             {
-                filename = $@"\btn_num_{number}_click.png";
+                filename = $@"/btn_num_{number}_click.png";
             }
             else
             {
-                filename = $@"\btn_num_{number}_def.png";
+                filename = $@"/btn_num_{number}_def.png";
             }
             // A new bitmap is loaded from disk on every redraw. For number 3 with click true, the
-            // path is NUMBER_INPUT_ROOT followed by "\btn_num_3_click.png". A missing file makes
+            // path is NUMBER_INPUT_ROOT followed by "/btn_num_3_click.png". A missing file makes
             // the Bitmap constructor throw.
             return new System.Drawing.Bitmap($@"{Const.NUMBER_INPUT_ROOT}{filename}");
         }

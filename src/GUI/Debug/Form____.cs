@@ -100,9 +100,9 @@ namespace NumberPlaceBrainTraining.GUI.Debug
                             var writeData = new QuestionData();
                             writeData.No = i;
                             var answer = "";
-                            for (var y = 0; y < CreateAnswer.MaxRow; ++y)
+                            for (var y = 0; y < CreateAnswer.SUM_Y; ++y)
                             {
-                                for (var x = 0; x < CreateAnswer.MaxCol; ++x)
+                                for (var x = 0; x < CreateAnswer.SUM_X; ++x)
                                 {
                                     answer += jj.ANSWER[y, x].ToString();
                                 }
@@ -123,7 +123,7 @@ namespace NumberPlaceBrainTraining.GUI.Debug
                                 var try1 = 問題作成(jj.ANSWER, level);
                                 // Cells left at the enum default 0 are blanks. Given cells hold
                                 // Fix plus their single digit flag.
-                                var try2 = new TempNumber[CreateAnswer.MaxRow, CreateAnswer.MaxCol];
+                                var try2 = new TempNumber[CreateAnswer.SUM_Y, CreateAnswer.SUM_X];
                                 for (int yy = 0; yy < try2.GetLength(0); ++yy)
                                 {
                                     for (int xx = 0; xx < try2.GetLength(1); ++xx)
@@ -244,9 +244,9 @@ namespace NumberPlaceBrainTraining.GUI.Debug
                                     //問題が解ければ問題として登録
 
                                     var str = "";
-                                    for (int yy = 0; yy < CreateAnswer.MaxRow; ++yy)
+                                    for (int yy = 0; yy < CreateAnswer.SUM_Y; ++yy)
                                     {
-                                        for (int xx = 0; xx < CreateAnswer.MaxCol; ++xx)
+                                        for (int xx = 0; xx < CreateAnswer.SUM_X; ++xx)
                                         {
                                             // Blanks are written as 0, so every question line has
                                             // 9 characters like its answer line.

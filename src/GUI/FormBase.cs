@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace NumberPlaceBrainTraining.GUI
+{
+    /// <summary>
+    /// フォームの基底クラス
+    /// </summary>
+    public class FormBase : Form
+    {
+    }
+}
