@@ -225,9 +225,11 @@ namespace NumberPlaceBrainTraining
 		/// <param name="control"></param>
 		public static void ClearClickEvent(Control control)
 		{
-			// This reads the private key Control uses for Click, then removes the combined
-			// delegate stored under it, dropping every Click handler at once.
-			object eventClick = typeof(Control).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic).GetValue(control);
+			// This reads the private key Control uses for Click (EventClick on .NET Framework,
+			// ClickEvent on Mono), then removes the combined delegate stored under it, dropping
+			// every Click handler at once.
+			object eventClick = (typeof(Control).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic)
+				?? typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic)).GetValue(control);
 			EventHandlerList events = (EventHandlerList)control.GetType().GetProperty("Events", BindingFlags.NonPublic |
 			 BindingFlags.Instance).GetValue(control, null);
 			events.RemoveHandler(eventClick, events[eventClick]);

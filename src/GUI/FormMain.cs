@@ -739,8 +739,9 @@ namespace NumberPlaceBrainTraining.GUI
                     for (int i = 0; i < 9; i++)
                     {
                         // Moving off the left edge wraps to column 2 of the previous block, and
-                        // from the leftmost block to the rightmost one in the same block row.
-                        if (nowSelectNumber % 3 == 0)
+                        // from the leftmost block to the rightmost one in the same block row. The
+                        // first Left press from no selection (-1) lands on cell 2 of block 2.
+                        if (nowSelectNumber % 3 <= 0)
                         {
                             nowSelectNumber = nowSelectNumber / 3 * 3 + 2;
                             if (nowSelectBlock % 3 == 0) nowSelectBlock = nowSelectBlock / 3 * 3 + 2;
@@ -881,7 +882,7 @@ namespace NumberPlaceBrainTraining.GUI
         /// </summary>
         private bool CheckFix()
         {
-            return false;
+            return blocks[nowSelectBlock].GetAllNumbers()[nowSelectNumber].NumberData.Fix;
         }
 
         /// <summary>
