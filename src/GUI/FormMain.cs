@@ -970,8 +970,9 @@ namespace NumberPlaceBrainTraining.GUI
             {
                 // Only a Cancel result asks for confirmation, so closing with Abort, as after
                 // saving or finishing, skips it. Declining cancels the close, and the finally
-                // block restarts the clock.
-                if (this.DialogResult == DialogResult.Cancel)
+                // block restarts the clock. Mono leaves the result at None when the dialog is
+                // closed by Close() or the title bar, where Windows sets Cancel.
+                if (this.DialogResult == DialogResult.Cancel || this.DialogResult == DialogResult.None)
                 {
                     // キャンセルします。よろしいですか？\r\n解いている内容は保存されません。保存したい場合はこのメッセージの「キャンセル」をクリックして閉じ、「一時中断する」をクリックしてください。
                     if (ExtensionMethod.MsgBoxQuestion("キャンセルします。よろしいですか？\r\n解いている内容は保存されません。保存したい場合はこのメッセージの「キャンセル」をクリックして閉じ、「一時中断する」をクリックしてください。") != DialogResult.OK)
