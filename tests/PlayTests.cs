@@ -182,8 +182,10 @@ namespace NumberPlaceBrainTraining.Tests
             Tool.WriteApplicationSetting(settings);
             using (var form = new FormMain(Const.LEVEL.初級, Tool.GetApplicationSetting(), settings.TempSaveNo))
             {
-                Assert.True(Cell(form, free.First() / 9, free.First() % 9).NumberData.Number3 && Cell(form, free.First() / 9, free.First() % 9).NumberData.Number7);
-                Assert.True(Cell(form, free.Last() / 9, free.Last() % 9).NumberData.OnlyOne() && Cell(form, free.Last() / 9, free.Last() % 9).NumberData.Number9);
+                var first = Cell(form, free.First() / 9, free.First() % 9).NumberData;
+                var last = Cell(form, free.Last() / 9, free.Last() % 9).NumberData;
+                Assert.True(first.Number3 && first.Number7);
+                Assert.True(last.OnlyOne() && last.Number9);
                 Assert.Equal(new TimeSpan(1, 2, 3), Field(form, "tempSaveTime"));
             }
         }

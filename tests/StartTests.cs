@@ -19,8 +19,7 @@ namespace NumberPlaceBrainTraining.Tests
         [Fact]
         public void 起動時にDBと設定ファイルができる()
         {
-            File.Delete(DBTool.GetDBPath());
-            DBTool.CreateDB();
+            // TestBase が新しいDBを DBTool.CreateDB で作っている
             DBTool.ExecuteSQL("INSERT INTO TRAINING_DATA (REGIST_DATE, REGIST_TIME, Q_NO, LEVEL, PLAY_TIME) VALUES ('2026/02/28', '10:00:00', 1, '初級', '0:00:01:00')", "VACUUM");
             Assert.Equal(1, DBTool.GetTrainingData(2026, 2).Rows.Count);
             Assert.Equal(0, DBTool.GetTrainingData(2026, 3).Rows.Count);
