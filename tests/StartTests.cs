@@ -36,7 +36,7 @@ namespace NumberPlaceBrainTraining.Tests
         }
 
         [Fact]
-        public void 次の問題はレベルの正解済み最大番号の次()
+        public void 次の問題はレベルの最後に正解した番号の次()
         {
             Assert.Equal(Tool.GetFirstNo(Const.LEVEL.中級), FormTitle.GetNextNo(Const.LEVEL.中級));
 
@@ -44,9 +44,13 @@ namespace NumberPlaceBrainTraining.Tests
             Insert("2026/01/01", 1, Const.LEVEL.初級, "0:00:01:00");
             Assert.Equal(5, FormTitle.GetNextNo(Const.LEVEL.中級));
 
-            // レベルの最後の問題まで正解済みなら最初から
+            // レベルの最後の問題を正解したら最初から
             Insert("2026/01/02", 6, Const.LEVEL.中級, "0:00:01:00");
             Assert.Equal(4, FormTitle.GetNextNo(Const.LEVEL.中級));
+
+            // クリア後に最初の問題を解き直したら次は2問目
+            Insert("2026/01/03", 4, Const.LEVEL.中級, "0:00:01:00");
+            Assert.Equal(5, FormTitle.GetNextNo(Const.LEVEL.中級));
         }
 
         [Fact]

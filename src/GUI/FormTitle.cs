@@ -46,23 +46,23 @@ namespace NumberPlaceBrainTraining.GUI
         /// 次に解く問題番号を取得する
         /// </summary>
         /// <param name="level">レベル</param>
-        /// <returns>正解済みの最大の問題番号＋１（記録がない、または最後の問題まで正解済みならレベルの最初の問題）</returns>
+        /// <returns>最後に正解した問題番号＋１（記録がない、または最後に正解したのがレベルの最後の問題ならレベルの最初の問題）</returns>
         public static int GetNextNo(Const.LEVEL level)
         {
             string levelName = level.ToString();
-            int? maxNo;
+            int? lastNo;
             using (DBTool dBTool = new DBTool(DBTool.CreateConnection()))
             {
-                maxNo = dBTool.TRAINING_DATA.AsNoTracking().Where(x => x.LEVEL == levelName).Max(x => (int?)x.Q_NO);
+                lastNo = dBTool.TRAINING_DATA.AsNoTracking().Where(x => x.LEVEL == levelName).OrderByDescending(x => x.ID).Select(x => (int?)x.Q_NO).FirstOrDefault();
             }
 
             int levelMax = Tool.GetQuestionList().Question.Where(x => x.Level == level).Max(x => x.No);
-            if (maxNo == null || maxNo >= levelMax)
+            if (lastNo == null || lastNo >= levelMax)
             {
                 return Tool.GetFirstNo(level);
             }
 
-            return maxNo.Value + 1;
+            return lastNo.Value + 1;
         }
 
         /// <summary>
