@@ -100,6 +100,14 @@ namespace NumberPlaceBrainTraining.Tests
                 Key(form, Keys.Delete);
                 Assert.Equal(0, Cell(form, 0, next).NumberData.GetNumber());
             }
+
+            // 未選択から左へ進むと右端から探す
+            using (var form = OpenLevel(Const.LEVEL.初級))
+            {
+                Key(form, Keys.Left);
+                Key(form, Keys.D8);
+                Assert.Equal(8, Cell(form, 0, free.Last()).NumberData.GetNumber());
+            }
         }
 
         [Fact]
