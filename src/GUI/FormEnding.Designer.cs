@@ -18,6 +18,15 @@ namespace NumberPlaceBrainTraining.GUI
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                // 読み込んだ画像を解放する
+                TimeImageList.ForEach(x => x.Dispose());
+                DayImageList.ForEach(x => x.Dispose());
+                currentImage.Dispose();
+                PictureBoxMain.Image?.Dispose();
+                PictureBoxFadeIn.Image?.Dispose();
+            }
         }
 
         #region Windows フォーム デザイナーで生成されたコード

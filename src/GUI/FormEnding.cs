@@ -269,6 +269,7 @@ order by
                   0, 0, img.Width, img.Height, GraphicsUnit.Pixel, ia);
 
             g.Dispose();
+            ia.Dispose();
 
             // The caller owns the returned bitmap and must dispose it.
             return bmp;

@@ -236,6 +236,11 @@ namespace NumberPlaceBrainTraining.GUI
             // is confirmed.
             this.NumberData = number.SerializableDeepCopy();
 
+            // The previous images are disposed before they are replaced.
+            foreach (var pictureBox in new[] { this.PictureBox1, this.PictureBox2, this.PictureBox3, this.PictureBox4, this.PictureBox5, this.PictureBox6, this.PictureBox7, this.PictureBox8, this.PictureBox9 })
+            {
+                pictureBox.Image?.Dispose();
+            }
             this.PictureBox1.Image = this.GetNumberImage(1, this.NumberData.Number1);
             this.PictureBox2.Image = this.GetNumberImage(2, this.NumberData.Number2);
             this.PictureBox3.Image = this.GetNumberImage(3, this.NumberData.Number3);

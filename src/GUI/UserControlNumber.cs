@@ -210,7 +210,9 @@ namespace NumberPlaceBrainTraining.GUI
                 }
             }
 
-            // Assigned only after all drawing is done, so no half-drawn frame is shown.
+            // Assigned only after all drawing is done, so no half-drawn frame is shown. The
+            // previous bitmap is disposed first.
+            PictureBoxNumber.Image?.Dispose();
             PictureBoxNumber.Image = drawImage;
         }
 
