@@ -88,6 +88,8 @@ namespace NumberPlaceBrainTraining
 			// The ending music starts 3000 ms after the result jingle.
 			TimerEnding.Interval = 3000;
 			TimerEnding.Start();
+			// Removed first, so repeated endings keep one handler.
+			TimerEnding.Tick -= new System.EventHandler(TimerEnding_Tick);
 			TimerEnding.Tick += new System.EventHandler(TimerEnding_Tick);
 		}
 
