@@ -1107,11 +1107,11 @@ namespace NumberPlaceBrainTraining.GUI.Debug
         /// </summary>
         private void button3_Click(object sender, System.EventArgs e)
         {
-            var read = Tool.ReadXML<QuestionList>(@"C:\Users\velterio\Downloads\NumberPlaceBrainTraining\NumberPlaceBrainTraining\bin\Debug\setting.xml");
+            var read = Tool.ReadXML<QuestionList>(Const.QUESTION_LIST_FILE_PATH);
 
             // A second read gives the grouping its own copy, so removing from read.Question does
             // not change the groups being walked.
-            var distinctList = Tool.ReadXML<QuestionList>(@"C:\Users\velterio\Downloads\NumberPlaceBrainTraining\NumberPlaceBrainTraining\bin\Debug\setting.xml")
+            var distinctList = Tool.ReadXML<QuestionList>(Const.QUESTION_LIST_FILE_PATH)
                 .Question.GroupBy(x => x.Answer)
                 .Select(x => new
                 {
@@ -1157,7 +1157,7 @@ namespace NumberPlaceBrainTraining.GUI.Debug
                 counter++;
             }
 
-            Tool.WriteXML(@"C:\Users\velterio\Downloads\NumberPlaceBrainTraining\NumberPlaceBrainTraining\bin\Debug\setting.xml", read);
+            Tool.WriteXML(Const.QUESTION_LIST_FILE_PATH, read);
         }
 
         /// <summary>
